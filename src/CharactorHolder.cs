@@ -26,6 +26,7 @@ public class CharactorHolder : MonoBehaviour {
 
     void FindInEditor(GameObject tgo)
     {
+        SceneHolder.FindInEditor(tgo);
     }
 }
 

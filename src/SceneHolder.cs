@@ -11,7 +11,7 @@ public class SceneHolder : MonoBehaviour
         FindInEditor(this.gameObject);
     }
 
-    void FindInEditor(GameObject tgo)
+    internal static void FindInEditor(GameObject tgo)
     {
         // Runs only in the Windows or macOS editor; in player builds Awake does nothing.
         if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
