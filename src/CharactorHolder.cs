@@ -13,8 +13,7 @@ public class CharactorHolder : MonoBehaviour {
         // Needs an Animation and a non-empty default name; otherwise the clip is left unchanged.
         if (aniDic != null && aniDic.ani != null && !string.IsNullOrEmpty(aniDic.defaultAnim))
         {
-            AnimationClip defaultClip = aniDic.ani.GetClip(aniDic.defaultAnim);
-            aniDic.ani.clip = defaultClip;
+            aniDic.ani.clip = aniDic.ani.GetClip(aniDic.defaultAnim);
             // Plays only when the component is set to play automatically.
             if (aniDic.ani.playAutomatically)
             {

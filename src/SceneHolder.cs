@@ -34,7 +34,7 @@ public class SceneHolder : MonoBehaviour
                         continue;
                     }
 
-                    m.shader = Shader.Find("" + m.shader.name);
+                    m.shader = Shader.Find(m.shader.name);
                 }
             }
 
@@ -51,7 +51,7 @@ public class SceneHolder : MonoBehaviour
                         continue;
                     }
 
-                    m.shader = Shader.Find("" + m.shader.name);
+                    m.shader = Shader.Find(m.shader.name);
                 }
             }
         }
