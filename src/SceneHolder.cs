@@ -21,9 +21,9 @@ public class SceneHolder : MonoBehaviour
 
             // Passing true includes inactive children, so disabled objects get their shaders
             // reloaded too.
-            foreach (Renderer md in tgo.GetComponentsInChildren<Renderer>(true))
+            foreach (Renderer renderer in tgo.GetComponentsInChildren<Renderer>(true))
             {
-                foreach (Material m in md.sharedMaterials)
+                foreach (Material m in renderer.sharedMaterials)
                 {
                     // Empty material slots are skipped; the error is logged only in the Windows
                     // editor.
@@ -38,11 +38,11 @@ public class SceneHolder : MonoBehaviour
                 }
             }
 
-            foreach (ParticleSystem md in tgo.GetComponentsInChildren<ParticleSystem>(true))
+            foreach (ParticleSystem particleSystem in tgo.GetComponentsInChildren<ParticleSystem>(true))
             {
                 // Unlike sharedMaterials above, materials gives this renderer its own material
                 // instances.
-                foreach (Material m in md.GetComponent<Renderer>().materials)
+                foreach (Material m in particleSystem.GetComponent<Renderer>().materials)
                 {
                     if (m == null)
                     {
